@@ -172,6 +172,15 @@ namespace Galtavex.WebTool
             old_acctor_mc();
         }
 
+        /// <summary>
+        /// One-time setup of HttpBase: the error log is HttpErr.log in the application's base
+        /// directory.
+        /// </summary>
+        private static void old_acctor_mc()
+        {
+            strErrPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "HttpErr.log");
+        }
+
         private Encoding curResponseEncode_p;
         /// <summary>
         /// These are plain methods with setter-style names, so they must be called as methods and
@@ -280,6 +289,15 @@ namespace Galtavex.WebTool
         static RegexBase()
         {
             old_acctor_mc();
+        }
+
+        /// <summary>
+        /// One-time setup of RegexBase: the error log is RegexErr.log in the application's base
+        /// directory.
+        /// </summary>
+        private static void old_acctor_mc()
+        {
+            strErrRegexPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RegexErr.log");
         }
     }
 
