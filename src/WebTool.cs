@@ -169,14 +169,14 @@ namespace Galtavex.WebTool
         /// </summary>
         static HttpBase()
         {
-            old_acctor_mc();
+            InitErrPath();
         }
 
         /// <summary>
         /// One-time setup of HttpBase: the error log is HttpErr.log in the application's base
         /// directory.
         /// </summary>
-        private static void old_acctor_mc()
+        private static void InitErrPath()
         {
             strErrPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "HttpErr.log");
         }
@@ -288,14 +288,14 @@ namespace Galtavex.WebTool
         /// </summary>
         static RegexBase()
         {
-            old_acctor_mc();
+            InitErrRegexPath();
         }
 
         /// <summary>
         /// One-time setup of RegexBase: the error log is RegexErr.log in the application's base
         /// directory.
         /// </summary>
-        private static void old_acctor_mc()
+        private static void InitErrRegexPath()
         {
             strErrRegexPath = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "RegexErr.log");
         }
