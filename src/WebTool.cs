@@ -186,37 +186,31 @@ namespace Galtavex.WebTool
         /// These are plain methods with setter-style names, so they must be called as methods and
         /// cannot be used as property assignments.
         /// </summary>
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_Domain(string domain)
         {
             strDomain_p = domain;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_objCookieCollection(object cookieCollection)
         {
             ck_p = cookieCollection;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_strLocation(string location)
         {
             Location_p = location;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_blCookieLess(bool cookieLess)
         {
             CookieLess_p = cookieLess;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_blCookieVersion1(bool cookieVersion1)
         {
             CookieVersion1_p = cookieVersion1;
         }
 
-        [System.Runtime.CompilerServices.SpecialName]
         public void set_curResponseEncode(Encoding encoding)
         {
             curResponseEncode_p = encoding;
